@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace PopupMaker.Tests
+{
+	/// <summary>
+	/// Runs a call that opens modal forms (message boxes, dialogs) and hands each one, once, to
+	/// answer, which reads it and closes it. Also reaches the forms' private members.
+	/// </summary>
+	static class Modal
+	{
+		public static void While(Action action, Action<Form> answer)
+		{
+			var handled = new HashSet<Form>();
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+					if (f.Modal && f.Visible && handled.Add(f))
+						answer(f);
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Dispose(); }
+		}
+
+		/// <summary>Answers every box and returns "caption|message" for each.</summary>
+		public static List<string> Boxes(Action action, DialogResult reply = DialogResult.OK)
+		{
+			var seen = new List<string>();
+			While(action, f => { seen.Add(f.Text + "|" + Text(f)); f.DialogResult = reply; });
+			return seen;
+		}
+
+		public static string Text(Form box) =>
+			(string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box);
+
+		public static T Get<T>(object o, string name) =>
+			(T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+		public static object Call(object o, string name, params object[] args) =>
+			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+	}
+}
