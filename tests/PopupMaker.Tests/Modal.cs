@@ -27,12 +27,39 @@ namespace PopupMaker.Tests
 			finally { timer.Dispose(); }
 		}
 
-		/// <summary>Answers every box and returns "caption|message" for each.</summary>
+		/// <summary>
+		/// Answers every message box with reply and returns "caption|message" for each. A file
+		/// dialog takes the FileName set on it beforehand through its Open or Save button.
+		/// </summary>
 		public static List<string> Boxes(Action action, DialogResult reply = DialogResult.OK)
 		{
 			var seen = new List<string>();
-			While(action, f => { seen.Add(f.Text + "|" + Text(f)); f.DialogResult = reply; });
+			While(action, f =>
+			{
+				if (Text(f) == null)
+					Accept(f);
+				else
+				{
+					seen.Add(f.Text + "|" + Text(f));
+					f.DialogResult = reply;
+				}
+			});
 			return seen;
+		}
+
+		static bool Accept(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (c is Button b && (b.Text.Contains("Open") || b.Text.Contains("Save")))
+				{
+					b.PerformClick();
+					return true;
+				}
+				if (Accept(c))
+					return true;
+			}
+			return false;
 		}
 
 		public static string Text(Form box) =>
