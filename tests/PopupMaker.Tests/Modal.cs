@@ -8,7 +8,7 @@ namespace PopupMaker.Tests
 {
 	/// <summary>
 	/// Runs a call that opens modal forms (message boxes, dialogs) and hands each one, once, to
-	/// answer, which reads it and closes it. Also reaches the forms' private members.
+	/// answer, which reads it and closes it. Also reads the forms' private fields.
 	/// </summary>
 	static class Modal
 	{
@@ -67,8 +67,5 @@ namespace PopupMaker.Tests
 
 		public static T Get<T>(object o, string name) =>
 			(T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-		public static object Call(object o, string name, params object[] args) =>
-			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 	}
 }

@@ -63,7 +63,7 @@ namespace PopupMaker.Tests
 		{
 			object v = f.GetValue(project);
 			return v is ArrayList a ? string.Join(";", a.ToArray())
-				: f.FieldType == typeof(string) && f.Name.EndsWith("olor") || f.Name == "colorPanel" ? ColorTranslator.FromHtml((string)v).ToArgb() : v;
+				: f.Name == "colorPanel" || f.Name.EndsWith("Color") ? ColorTranslator.FromHtml((string)v).ToArgb() : v;
 		});
 
 		void Fill(string[] sources, string[] popups)
