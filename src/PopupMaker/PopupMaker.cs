@@ -147,11 +147,12 @@ namespace PopupMaker
 		/// files saved earlier.
 		/// </summary>
 		public void Save(string filename) { 
-			Stream s = File.Create(filename);
-			XmlSerializer ser = new XmlSerializer(typeof(PTProject));
-			XmlWriter xd = new XmlTextWriter(s, new UTF8Encoding());
-			ser.Serialize(xd, this);
-			xd.Close();
+			using(Stream s = File.Create(filename)) {
+				XmlSerializer ser = new XmlSerializer(typeof(PTProject));
+				XmlWriter xd = new XmlTextWriter(s, new UTF8Encoding());
+				ser.Serialize(xd, this);
+				xd.Close();
+			}
 		}
 
 		/// <summary>
@@ -170,6 +171,7 @@ namespace PopupMaker
 			}
 			catch(Exception e)
 			{ MessageBox.Show(e.Message); }
+			finally{ if(s!=null) s.Close();}
 			return p;
 		}
 
@@ -214,11 +216,11 @@ namespace PopupMaker
 		public void SaveToFile(String path, String content){
 			try{
 				if(File.Exists(path)) File.Delete(path);
-				StreamWriter sr = new StreamWriter(File.Create(path));
-				sr.Write(content);
-				sr.Close();
+				using(StreamWriter sr = new StreamWriter(File.Create(path)))
+					sr.Write(content);
 			}
-			catch(Exception){}
+			catch(Exception e)
+			{ MessageBox.Show (e.Message); }
 		}
 
 		public void SaveToBinFile(String path, byte[] content){
@@ -316,7 +318,7 @@ namespace PopupMaker
 
 			}
 			if (end != "") { 
-				if (startIndex >= 0 && str.Length > startIndex) { 
+				if (startIndex >= 0 && str.Length >= startIndex) { 
 					endIndex = str.IndexOf(end, startIndex);
 				}
 
@@ -349,7 +351,7 @@ namespace PopupMaker
 
 			}
 			if (end != "") { 
-				if (startIndex >= 0 && str.Length > startIndex) { 
+				if (startIndex >= 0 && str.Length >= startIndex) { 
 					endIndex = str.ToLower().IndexOf(end.ToLower(), startIndex);
 				}
 

@@ -905,7 +905,7 @@ namespace PopupMaker
 
 		private void filesLB_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (filesLB.SelectedIndices.Count >= 0)
+			if (filesLB.SelectedIndices.Count > 0)
 				// enable delete button
 				delB.Enabled = true;
 			else delB.Enabled = false;
@@ -929,7 +929,8 @@ namespace PopupMaker
 		private void delPopupB_Click(object sender, System.EventArgs e)
 		{
 			// remove selected 
-			popupLB.Items.RemoveAt(popupLB.SelectedIndex);
+			if (popupLB.SelectedIndex >= 0)
+				popupLB.Items.RemoveAt(popupLB.SelectedIndex);
 		}
 
 		// Add icon click - select files for popup boxes
@@ -1108,8 +1109,8 @@ namespace PopupMaker
 				{
 					LoadProject(project);
 					MessageBox.Show("Done");
+					project_name = openFileDialog2.FileName;
 				}
-				project_name = openFileDialog2.FileName;
 			}
 		}
 
@@ -1183,6 +1184,9 @@ namespace PopupMaker
 				f.aboutP.Location = new Point(f.aboutP.Location.X + dw, f.aboutP.Location.Y);
 			}
 			f.ShowDialog();
+			f.aboutP.Image.Dispose();
+			f.Dispose();
+			File.Delete(tmp);
 		}
 
 		/// <summary>
@@ -1301,7 +1305,7 @@ namespace PopupMaker
 			string filePath;
 			foreach (string popup in popupLB.Items)
 			{
-				filePath = Path.GetFileName(popup);
+				filePath = Path.GetFileName(popup).Replace("'", "\\'");
 				arr.Add("'" + filePath + "'");
 			}
 
@@ -1344,16 +1348,19 @@ namespace PopupMaker
 			+
 			"//3) HTML for the header bar portion of the popupbox box\n";
 
+			// The title goes into a quoted script string, so its backslashes, quotes and line
+			// breaks are escaped.
+			string title = titleT.Text.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
 			// закрывающая ссылка
 			if (closeCB.Checked)
 				content +=
 				"defineheader: '<div class=\"headerbar\"><table width=\"100%\" border=\"0\" ><tr><td><b>"
-				+ titleT.Text
+				+ title
 				+ "</b></td><td align=\"right\" style=\"text-align: right;\">&nbsp;<a href=\"#\" onClick=\"javascript:popupboxBox.closeit(); return false\">Close</a></td></tr></table></div>',\n";
 			else
 				content +=
 				"defineheader: '<div class=\"headerbar\"><table width=\"100%\" border=\"0\" ><tr><td><b>"
-				+ titleT.Text
+				+ title
 				+ "</b></td></tr></table></div>',\n";
 
 			content +=

@@ -185,6 +185,12 @@ namespace PopupMaker.Tests
 				box.SelectedIndex = 1;
 				Click(list == "filesLB" ? "delB" : "delPopupB");
 				Assert.Equal(new object[] { "a.html", "c.html" }, box.Items.Cast<object>());
+				// New Project empties the list while an item is selected; delete then has nothing
+				// to remove.
+				box.SelectedIndex = 0;
+				Click("newPrB", DialogResult.No);
+				Click(list == "filesLB" ? "delB" : "delPopupB");
+				Assert.Empty(box.Items);
 			}
 		}
 
@@ -194,11 +200,12 @@ namespace PopupMaker.Tests
 			string head = File("a.html", "<html><head><title>A</title>" + Tags + "</head><body>A</body></html>");
 			string html = File("b.html", "<html><body>B</body></html>");
 			string plain = File("c.txt", "plain");
-			string[] popups = { File("p1.html", "<p>one</p>"), File("p2.html", "<p>two</p>") };
+			string[] popups = { File("p1.html", "<p>one</p>"), File("it's.html", "<p>two</p>") };
 			string output = Path.Combine(dir, "out");
 			Directory.CreateDirectory(output);
 			Fill(new[] { head, html, plain }, popups);
 			Get<TextBox>("outDirT").Text = output;
+			Get<TextBox>("titleT").Text = "Tom's\nnews";
 
 			Assert.Equal(new[] { "|Please Save Project Before  Pages Creation." }, Click("execB"));
 			Assert.Empty(Directory.GetDirectories(output));
@@ -208,10 +215,10 @@ namespace PopupMaker.Tests
 			string made = Directory.GetDirectories(output).Single();
 			Func<string, string> read = name => System.IO.File.ReadAllText(Path.Combine(made, name));
 			string js = read("pt_popupbox.js");
-			Assert.Contains("displayfiles: ['p1.html','p2.html'],", js);
+			Assert.Contains("displayfiles: ['p1.html','it\\'s.html'],", js);
 			Assert.Contains("displayfrequency: [\"cookie\", \"7\"],", js);
 			Assert.DoesNotContain("displayfrequency: [\"chance\"", js);
-			Assert.Contains("<b>Hello</b></td></tr></table>", js);
+			Assert.Contains("<b>Tom\\'s\\nnews</b></td></tr></table>", js);
 			Assert.Contains("ajaxbustcache: true,", js);
 			Assert.Contains("disablescrollbars: false,", js);
 			Assert.Contains("autohidetimer: 20,", js);
@@ -226,7 +233,7 @@ namespace PopupMaker.Tests
 			Assert.Equal("<html><body>B</body>" + Tags + "</html>", read("b.html"));
 			Assert.Equal(Tags + "plain", read("c.txt"));
 			Assert.Equal("<p>one</p>", read("p1.html"));
-			Assert.Equal("<p>two</p>", read("p2.html"));
+			Assert.Equal("<p>two</p>", read("it's.html"));
 		}
 	}
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using System.IO;
 using Xunit;
 
 namespace PopupMaker.Tests
@@ -32,6 +34,16 @@ namespace PopupMaker.Tests
 			Assert.Equal("b]c", u.GetBetween("a[b]c", "[", ""));
 			Assert.Equal("a[b", u.GetBetween("a[b]c", "", "]"));
 			Assert.Equal("", u.GetBetween("a[b]c", "{", "]"));
+			// A start marker at the very end leaves nothing before an end marker.
+			Assert.Equal("", u.GetBetween("a[", "[", "]"));
+			Assert.Equal("", u.GetUnCaseBetween("a<B>", "<b>", "</b>"));
+		}
+
+		[Fact]
+		public void SaveToFileShowsWhyItCouldNotWrite()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "a.html");
+			Assert.Single(Modal.Boxes(() => u.SaveToFile(path, "x")));
 		}
 
 		[Fact]
