@@ -1762,7 +1762,6 @@ namespace PopupMaker
 		/// </summary>
 		private string makeCSS()
 		{
-			Util u = new Util();
 			// content
 			string content = "";
 
