@@ -887,7 +887,7 @@ namespace PopupMaker
 		{
 		}
 
-		/*이벤트 핸들러*/
+		/*event handlers*/
 		private void browseB_Click(object sender, System.EventArgs e)
 		{
 			// show file dialog
@@ -901,7 +901,7 @@ namespace PopupMaker
 
 		}
 
-		// 소스 html 리스트 박스 선택(제거가능 하도록 체크 한다.)
+		// source html list box selection (enables removing the page)
 
 		private void filesLB_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -979,7 +979,7 @@ namespace PopupMaker
 		}
 
 
-		// 팝업 리스트 박스 선택
+		// popup list box selection
 		private void popupLB_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if (popupLB.SelectedIndex >= 0)
@@ -1000,7 +1000,7 @@ namespace PopupMaker
 		private void menuItem2_Click(object sender, System.EventArgs e)
 		{
 			if (sender != null)
-				// 저장여부 체크
+				// ask whether to save
 				if (MessageBox.Show(this, "Save Current Project?", this.Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
 					this.menuItem4_Click(null, null);
 
